@@ -4,7 +4,6 @@
  * the ns prefix, which the constructor maps in Namespaces and GetNamespaces returns.
  */
 using System.Collections.Generic;
-using System.Xml.Serialization;
 using TorleLix.Xml.Documents.XPath;
 
 namespace TorleLix.Xml.Documents.XPath.ConversionTask
