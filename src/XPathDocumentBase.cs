@@ -25,9 +25,9 @@ namespace TorleLix.Xml.Documents.XPath
         protected string Evaluate(string expression)
         {
             var manager = new XmlNamespaceManager(navigator.NameTable);
-            foreach (var prefix in GetNamespaces())
+            foreach (var mapping in GetNamespaces())
             {
-                manager.AddNamespace(prefix.Key, prefix.Value);
+                manager.AddNamespace(mapping.Key, mapping.Value);
             }
             return (string)navigator.Evaluate(expression, manager);
         }
